@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Menu : MonoBehaviour
+{
+  override public void OnMouseEnter()
+  {
+    color = Color.blue;
+  }
+}
